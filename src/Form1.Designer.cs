@@ -2,20 +2,8 @@ namespace graWZycie
 {
     partial class Form1
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
             this.canvas = new System.Windows.Forms.PictureBox();
             this.startStop = new System.Windows.Forms.Button();
             this.speedBox = new System.Windows.Forms.NumericUpDown();
@@ -24,25 +12,15 @@ namespace graWZycie
             this.sizeBox = new System.Windows.Forms.NumericUpDown();
             this.applySize = new System.Windows.Forms.Button();
             this.save = new System.Windows.Forms.Button();
-            this.timer = new System.Windows.Forms.Timer(this.components);
+            this.timer = new System.Windows.Forms.Timer();
             this.SuspendLayout();
-            // 
-            // canvas
-            // 
-            this.canvas.Location = new System.Drawing.Point(0, 0);
             this.canvas.Name = "canvas";
             this.canvas.Size = new System.Drawing.Size(901, 901);
             this.canvas.MouseClick += new System.Windows.Forms.MouseEventHandler(this.canvas_MouseClick);
-            // 
-            // startStop
-            // 
             this.startStop.Location = new System.Drawing.Point(910, 10);
             this.startStop.Name = "startStop";
             this.startStop.Text = "Start";
             this.startStop.Click += new System.EventHandler(this.startStop_Click);
-            // 
-            // speedBox
-            // 
             this.speedBox.Location = new System.Drawing.Point(910, 40);
             this.speedBox.Maximum = new decimal(new int[] { 5000, 0, 0, 0 });
             this.speedBox.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
@@ -50,50 +28,29 @@ namespace graWZycie
             this.speedBox.Size = new System.Drawing.Size(75, 20);
             this.speedBox.Value = new decimal(new int[] { 100, 0, 0, 0 });
             this.speedBox.ValueChanged += new System.EventHandler(this.speedBox_ValueChanged);
-            // 
-            // random
-            // 
             this.random.Location = new System.Drawing.Point(910, 70);
             this.random.Name = "random";
             this.random.Text = "Random";
             this.random.Click += new System.EventHandler(this.random_Click);
-            // 
-            // clear
-            // 
             this.clear.Location = new System.Drawing.Point(910, 100);
             this.clear.Name = "clear";
             this.clear.Text = "Clear";
             this.clear.Click += new System.EventHandler(this.clear_Click);
-            // 
-            // sizeBox
-            // 
             this.sizeBox.Location = new System.Drawing.Point(910, 130);
             this.sizeBox.Minimum = new decimal(new int[] { 3, 0, 0, 0 });
             this.sizeBox.Name = "sizeBox";
             this.sizeBox.Size = new System.Drawing.Size(75, 20);
             this.sizeBox.Value = new decimal(new int[] { 100, 0, 0, 0 });
-            // 
-            // applySize
-            // 
             this.applySize.Location = new System.Drawing.Point(910, 160);
             this.applySize.Name = "applySize";
             this.applySize.Text = "Set size";
             this.applySize.Click += new System.EventHandler(this.applySize_Click);
-            // 
-            // save
-            // 
             this.save.Location = new System.Drawing.Point(910, 190);
             this.save.Name = "save";
             this.save.Text = "Save";
             this.save.Click += new System.EventHandler(this.save_Click);
-            // 
-            // timer
-            // 
             this.timer.Interval = 100;
             this.timer.Tick += new System.EventHandler(this.timer_Tick);
-            // 
-            // Form1
-            // 
             this.ClientSize = new System.Drawing.Size(995, 901);
             this.Controls.Add(this.save);
             this.Controls.Add(this.applySize);

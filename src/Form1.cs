@@ -8,9 +8,7 @@ namespace graWZycie
 {
     public partial class Form1 : Form
     {
-        /// <summary>
-        /// Settings snapshot. The window hands its own to the board, whose clean reads boardSize.
-        /// </summary>
+        // Handed on to the board, whose clean reads boardSize.
         public sXML dane = new sXML();
         private Board board;
         private GFX gfx;
