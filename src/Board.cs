@@ -37,7 +37,8 @@ namespace graWZycie
         public void initBoard()
         {
             Console.WriteLine(SIZE.ToString() + "   to   " + rectSize.ToString());
-            
+            cells = new Rectangle[SIZE, SIZE];
+            holders = new Holder[SIZE, SIZE];
 
             for (int i = 0; i < SIZE; i++)
             {

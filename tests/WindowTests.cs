@@ -138,6 +138,9 @@ namespace graWZycie.Tests
                 Press(form, "clear");
                 Assert.Equal(dead, Pixel(form, 45, 45));
                 Assert.NotEqual(dead, Pixel(form, 454, 454));
+                var big = new Board();
+                big.changeBoardSize(120);
+                big.initBoard();
                 Find<NumericUpDown>(form, "sizeBox").Value = 100;
                 Press(form, "applySize");
                 Assert.Equal(line, Pixel(form, 9, 45));
