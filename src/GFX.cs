@@ -53,6 +53,8 @@ namespace graWZycie
                 gObject.DrawLine(pDarkGray, xStar, yStar, sizeX * lines, yStar);
                 yStar += sizeY;
             }
+            pDarkGray.Dispose();
+            brush.Dispose();
         }
 
 
