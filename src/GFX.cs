@@ -31,7 +31,6 @@ namespace graWZycie
         public void setUpCanvas()
         {
             Pen pDarkGray = new Pen(Color.DarkGray);
-            Brush brush = new SolidBrush(Color.Black);
             pDarkGray.Width = 1.0F;
             float xStar = 0;
             float yStar = 0;
@@ -54,7 +53,6 @@ namespace graWZycie
                 yStar += sizeY;
             }
             pDarkGray.Dispose();
-            brush.Dispose();
         }
 
 
