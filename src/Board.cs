@@ -56,8 +56,8 @@ namespace graWZycie
         public void detectHit(Point loc)
         {
             // Pixel position divided by the pitch gives the column (x) and row (y).
-            int x = loc.X / (900 / SIZE);
-            int y = loc.Y / (900 / SIZE);
+            int x = loc.X / rectSize;
+            int y = loc.Y / rectSize;
 
 
             // Holders are indexed [column, row] while cells are indexed [row, column], hence the
@@ -81,10 +81,9 @@ namespace graWZycie
         /// </summary>
         public int numOfNeighbors(int xx, int yy)
         {
-            int toRet = holders[xx - 1, yy - 1].getValue() + holders[xx, yy - 1].getValue() + holders[xx + 1, yy - 1].getValue() +
+            return holders[xx - 1, yy - 1].getValue() + holders[xx, yy - 1].getValue() + holders[xx + 1, yy - 1].getValue() +
                         holders[xx - 1, yy].getValue() + holders[xx + 1, yy].getValue() +
                         holders[xx - 1, yy + 1].getValue() + holders[xx, yy + 1].getValue() + holders[xx + 1, yy + 1].getValue();
-            return toRet;
         }
 
         public void rBoard()
