@@ -21,7 +21,7 @@ namespace graWZycie
         {
             return rectSize;
         }
-        public string getboardString()
+        public string getBoardString()
         {
             return boardString;
         }
@@ -64,12 +64,12 @@ namespace graWZycie
             // swapped indices below.
             if (holders[x, y].getValue() == 0)
             {
-                GFX.drawRect1(cells[y, x]);
+                GFX.drawAlive(cells[y, x]);
                 holders[x, y].setValue(1);
             }
             else if (holders[x, y].getValue() == 1)
             {
-                GFX.drawRect2(cells[y, x]);
+                GFX.drawDead(cells[y, x]);
                 holders[x, y].setValue(0);
             }
 
@@ -127,13 +127,13 @@ namespace graWZycie
                     // Only cells whose state changed are redrawn.
                     if (holders[i, ii].getValue() != cache[i, ii] && cache[i, ii] == alive)
                     {
-                        GFX.drawRect1(cells[ii, i]);
+                        GFX.drawAlive(cells[ii, i]);
                         holders[i, ii].setValue(1);
                     }
 
                     else if (holders[i, ii].getValue() != cache[i, ii] && cache[i, ii] == dead)
                     {
-                        GFX.drawRect2(cells[ii, i]);
+                        GFX.drawDead(cells[ii, i]);
                         holders[i, ii].setValue(0);
                     }
 
@@ -148,7 +148,7 @@ namespace graWZycie
                 for (int ii = 1; ii < SIZE - 1; ii++)
                     if (r.Next(0, 10) == 1)
                     {
-                        GFX.drawRect1(cells[ii, i]);
+                        GFX.drawAlive(cells[ii, i]);
                         holders[i, ii].setValue(1);
                     }
         }
@@ -159,7 +159,7 @@ namespace graWZycie
                 for (int ii = 1; ii < dane.boardSize - 1; ii++)
                     if (holders[i, ii].getValue() == 1)
                     {
-                        GFX.drawRect2(cells[ii, i]);
+                        GFX.drawDead(cells[ii, i]);
                         holders[i, ii].setValue(0);
                     }
         }

@@ -86,7 +86,7 @@ namespace graWZycie
             dane.lines = gfx.getLines();
             dane.size = (int)sizeBox.Value;
             dane.ticks = timer.Interval;
-            dane.boardString = board.getboardString();
+            dane.boardString = board.getBoardString();
             using (var writer = new StreamWriter("sXML.xml"))
                 new XmlSerializer(typeof(sXML)).Serialize(writer, dane);
         }

@@ -56,13 +56,13 @@ namespace graWZycie
         }
 
 
-        public static void drawRect1(Rectangle r)
+        public static void drawAlive(Rectangle r)
         {
             // Alive cell colour.
             gObject.FillRectangle(Brushes.DarkRed, r);
         }
 
-        public static void drawRect2(Rectangle r)
+        public static void drawDead(Rectangle r)
         {
             // Dead cell colour. It also erases a cell.
             gObject.FillRectangle(Brushes.SlateGray, r);

@@ -185,9 +185,9 @@ namespace graWZycie.Tests
                 board.detectHit(new Point(cells[i] * 9 + 4, cells[i + 1] * 9 + 4));
 
             board.rBoard();
-            Assert.Equal(Digits(10, 9, 10, 10, 10, 11, 30, 30, 31, 30, 30, 31, 31, 31), board.getboardString());
+            Assert.Equal(Digits(10, 9, 10, 10, 10, 11, 30, 30, 31, 30, 30, 31, 31, 31), board.getBoardString());
             board.rBoard();
-            Assert.Equal(Digits(9, 10, 10, 10, 11, 10, 30, 30, 31, 30, 30, 31, 31, 31), board.getboardString());
+            Assert.Equal(Digits(9, 10, 10, 10, 11, 10, 30, 30, 31, 30, 30, 31, 31, 31), board.getBoardString());
             Assert.Equal(alive, canvas.GetPixel(4, 4).ToArgb());
             Assert.Equal(dead, canvas.GetPixel(454, 454).ToArgb());
         }
