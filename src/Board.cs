@@ -86,7 +86,7 @@ namespace graWZycie
                         holders[xx - 1, yy + 1].getValue() + holders[xx, yy + 1].getValue() + holders[xx + 1, yy + 1].getValue();
         }
 
-        public void rBoard()
+        public void nextGeneration()
         {
 
             // New states go into a cache first so that every cell is judged on the previous

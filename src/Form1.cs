@@ -46,7 +46,7 @@ namespace graWZycie
 
         private void timer_Tick(object sender, EventArgs e)
         {
-            board.rBoard();
+            board.nextGeneration();
             canvas.Refresh();
         }
 

@@ -3,7 +3,7 @@ using System;
 namespace graWZycie
 {
     /// <summary>
-    /// Settings snapshot. boardString holds the digit string produced by Board.rBoard.
+    /// Settings snapshot. boardString holds the digit string produced by Board.nextGeneration.
     /// </summary>
     [Serializable]
     public class sXML

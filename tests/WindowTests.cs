@@ -184,9 +184,9 @@ namespace graWZycie.Tests
             for (int i = 0; i < cells.Length; i += 2)
                 board.detectHit(new Point(cells[i] * 9 + 4, cells[i + 1] * 9 + 4));
 
-            board.rBoard();
+            board.nextGeneration();
             Assert.Equal(Digits(10, 9, 10, 10, 10, 11, 30, 30, 31, 30, 30, 31, 31, 31), board.getBoardString());
-            board.rBoard();
+            board.nextGeneration();
             Assert.Equal(Digits(9, 10, 10, 10, 11, 10, 30, 30, 31, 30, 30, 31, 31, 31), board.getBoardString());
             Assert.Equal(alive, canvas.GetPixel(4, 4).ToArgb());
             Assert.Equal(dead, canvas.GetPixel(454, 454).ToArgb());
